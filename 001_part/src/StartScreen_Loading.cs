@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class StartScreen_Loading : MonoBehaviour {
+
+	void Start () {
+
+
+	}
+	
+
+	void Update () {
+	
+	}
+
+
+}
