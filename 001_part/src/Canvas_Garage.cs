@@ -175,6 +175,21 @@ public class Canvas_Garage : MonoBehaviour
 		// The Escape key (the Android back button) behaves like the Back button.
 		if(Input.GetKeyDown(KeyCode.Escape)) Back();
 
+		// The sliders show the selected car's stats. Cars outside 1 to 6 have none in Controller, so
+		// the sliders stay as they are.
+		if (Controller.player_object == 1) Set_Sliders(Controller.player_object_01_topspeed, Controller.player_object_01_handling, Controller.player_object_01_braking);
+		if (Controller.player_object == 2) Set_Sliders(Controller.player_object_02_topspeed, Controller.player_object_02_handling, Controller.player_object_02_braking);
+		if (Controller.player_object == 3) Set_Sliders(Controller.player_object_03_topspeed, Controller.player_object_03_handling, Controller.player_object_03_braking);
+		if (Controller.player_object == 4) Set_Sliders(Controller.player_object_04_topspeed, Controller.player_object_04_handling, Controller.player_object_04_braking);
+		if (Controller.player_object == 5) Set_Sliders(Controller.player_object_05_topspeed, Controller.player_object_05_handling, Controller.player_object_05_braking);
+		if (Controller.player_object == 6) Set_Sliders(Controller.player_object_06_topspeed, Controller.player_object_06_handling, Controller.player_object_06_braking);
+	}
+
+	public virtual void Set_Sliders(float topspeed, float handling, float braking)
+	{
+		slider_topspeed.GetComponent<Slider>().value = topspeed;
+		slider_handling.GetComponent<Slider>().value = handling;
+		slider_brake.GetComponent<Slider>().value = braking;
 	}
 
 

@@ -75,6 +75,7 @@ public class Distance_Controller : MonoBehaviour
                     // The reset drops any overshoot past the interval instead of carrying it
                     // forward.
                     Distance_Controller.distance_timer_checkpoint = 0;
+                    this.Create_Timer_Checkpoint();
                 }
             }
 
@@ -85,8 +86,21 @@ public class Distance_Controller : MonoBehaviour
                 {
                     Distance_Controller.distance_timer_checkpoint = 0;
                     this.distance_to_create_timer_checkpoint += 1000;
+                    this.Create_Timer_Checkpoint();
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// Places a timer checkpoint 600 units ahead of the player, as Mission_Moto places the finish
+    /// line.
+    /// </summary>
+    public virtual void Create_Timer_Checkpoint()
+    {
+        UnityEngine.GameObject checkpoint = UnityEngine.Object.Instantiate(this.timer_checkpoint);
+        UnityEngine.Vector3 position = checkpoint.transform.position;
+        position.z = this.player.transform.position.z + 600;
+        checkpoint.transform.position = position;
     }
 }
