@@ -2,7 +2,8 @@
 // - Social and GooglePlayGames.PlayGamesPlatform: sign-in stand-in that signs nobody in and records the
 //   score reported and the leaderboard asked for.
 // - VacuumShaders.CurvedWorld.CurvedWorld_Controller: holds the two bend values of the curved-world shader.
-// - HeyZap: ad service stand-in that records the banner, interstitial and video requests and shows nothing.
+// - HeyZap: ad service stand-in that records the banner, interstitial and video requests and shows nothing;
+//   like the service's own object it stays across scene loads.
 // - ShareScreenshot: the phone's share service, recording the request.
 // - Boo.Lang.Runtime and UnityScript.Lang: only named in `using` lines.
 using System;
@@ -69,6 +70,7 @@ namespace UnityScript.Lang { public static class UnityBuiltins { } }
 public class HeyZap : MonoBehaviour
 {
 	public readonly List<string> asked = new List<string>();
+	void Awake() { DontDestroyOnLoad(gameObject); }
 	void Banner_Show() { asked.Add("Banner_Show"); }
 	void Banner_Hide() { asked.Add("Banner_Hide"); }
 	void Show() { asked.Add("Show"); }
