@@ -71,13 +71,16 @@ public class Upgrade_Tests : Scene
 	public void Money_equal_to_the_price_buys_a_last_step_over_the_cap_and_then_the_button_hides()
 	{
 		Controller.player_object = 6;
-		Controller.money = 3 * 10000;
 		foreach (var stat in stats) Field(6, stat).SetValue(null, Stat(6, stat + "_max") - 0.01f);
 		Frames();
 		Assert.All(buttons, b => Assert.True(b.GetComponent<Image>().enabled));
-		for (int i = 0; i < 3; i++) buttons[i].SendMessage("Increase");
+		foreach (var button in buttons)
+		{
+			Controller.money = 10000;
+			button.SendMessage("Increase");
+			Assert.Equal(0, Controller.money);
+		}
 		Frames();
-		Assert.Equal(0, Controller.money);
 		foreach (var stat in stats) Assert.Equal(Stat(6, stat + "_max") + 0.01f, Stat(6, stat), 4);
 		Assert.All(buttons, b => Assert.False(b.GetComponent<Image>().enabled));
 
