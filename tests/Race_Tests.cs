@@ -39,8 +39,8 @@ public abstract class Race_Scene : Scene
 		canvas.GetComponent<Canvas_GamePlay>().pause = Prefab<Canvas_Pause>("Canvas_Pause").gameObject;
 	}
 
-	/// <summary>From the scene's start until input is allowed; with a top speed, bike 1 gets it, and
-	/// rides at it.</summary>
+	/// <summary>From the scene's start until input is allowed; given a top speed, bike 1 gets it and
+	/// rides at it, accelerating.</summary>
 	protected void Race(float topspeed = 0)
 	{
 		Engine.Run(2.02f);
