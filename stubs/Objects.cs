@@ -20,23 +20,19 @@ namespace UnityEngine
 		// The engine's truth test: false for null and for a destroyed object.
 		public static implicit operator bool(Object o) { return o != null && !o.destroyed; }
 
-		public static T Instantiate<T>(T original) where T : Object
+		public static GameObject Instantiate(GameObject original)
 		{
-			var go = original as GameObject ?? (original as Component).gameObject;
 			var map = new Dictionary<object, object>();
-			var copy = go.Copy(null, map);
-			copy.name = go.name + "(Clone)";
+			var copy = original.Copy(null, map);
+			copy.name = original.name + "(Clone)";
 			foreach (var c in map.Values.OfType<Component>()) c.Remap(map);
 			foreach (var c in map.Values.OfType<MonoBehaviour>()) c.Call("Awake");
-			return (T)map[original];
+			return copy;
 		}
 
 		public static void Destroy(Object obj) { if (obj != null) Engine.destroy_queue.Add(obj); }
 
-		public static void DontDestroyOnLoad(Object obj)
-		{
-			(obj as GameObject ?? (obj as Component).gameObject).kept = true;
-		}
+		public static void DontDestroyOnLoad(GameObject obj) { obj.kept = true; }
 	}
 
 	public class GameObject : Object
@@ -47,7 +43,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public bool activeSelf { get; private set; } = true;
 		public Transform transform { get; }
-		public GameObject gameObject { get { return this; } }
 
 		public GameObject(string name) : this(name, false) { }
 
@@ -85,7 +80,7 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			return Engine.objects.FirstOrDefault(o => !o.destroyed && o.name == name && o.activeInHierarchy);
+			return Engine.objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
 		}
 
 		public void SendMessage(string method, SendMessageOptions options = SendMessageOptions.RequireReceiver)
