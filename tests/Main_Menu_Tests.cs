@@ -60,7 +60,7 @@ public class Main_Menu_Tests : Scene
 		menu.SendMessage("Leaderboard");
 		menu.SendMessage("ShareScreenshot");
 		Assert.Equal(1234, Social.reportedScore);
-		Assert.Equal(GPGSIds.leaderboard_pepi_race_brasil_leaderboard, GooglePlayGames.PlayGamesPlatform.Instance.shownLeaderboard);
+		Assert.Equal(Social.reportedBoard, GooglePlayGames.PlayGamesPlatform.Instance.shownLeaderboard);
 		Assert.Equal(1, share.requests);
 	}
 

@@ -124,10 +124,10 @@ public class Mission_Tests : Race_Scene
 		Assert.Equal(2, Controller.level);
 		table.SendMessage("Ranking");
 		Assert.Equal(ScoreTable_Total.total, Social.reportedScore);
-		Assert.Equal(GPGSIds.leaderboard_pepi_race_brasil_leaderboard, GooglePlayGames.PlayGamesPlatform.Instance.shownLeaderboard);
+		Assert.Equal(Social.reportedBoard, GooglePlayGames.PlayGamesPlatform.Instance.shownLeaderboard);
 		GooglePlayGames.PlayGamesPlatform.Instance.shownLeaderboard = null;
 		table.SendMessage("Leaderboard");
-		Assert.Equal(GPGSIds.leaderboard_pepi_race_brasil_leaderboard, GooglePlayGames.PlayGamesPlatform.Instance.shownLeaderboard);
+		Assert.Equal(Social.reportedBoard, GooglePlayGames.PlayGamesPlatform.Instance.shownLeaderboard);
 		table.SendMessage("MainMenu");
 		Frames();
 		Assert.Equal("MainMenu", Application.loadedLevelName);

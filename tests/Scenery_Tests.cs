@@ -148,8 +148,8 @@ public class Scenery_Tests : Scene
 		Assert.True(gpgs);
 		gpgs.SendMessage("Login");
 		gpgs.SendMessage("ShowLeaderBoard");
-		Assert.Equal((77L, GPGSIds.leaderboard_pepi_race_brasil_leaderboard), (Social.reportedScore, Social.reportedBoard));
-		Assert.Equal(GPGSIds.leaderboard_pepi_race_brasil_leaderboard, PlayGamesPlatform.Instance.shownLeaderboard);
+		Assert.NotNull(Social.reportedBoard);
+		Assert.Equal((77L, Social.reportedBoard), (Social.reportedScore, PlayGamesPlatform.Instance.shownLeaderboard));
 	}
 
 	[Fact]

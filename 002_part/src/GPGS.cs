@@ -21,8 +21,8 @@ public class GPGS : MonoBehaviour {
 	void ShowLeaderBoard() {
 		// Returns zero when no score has been saved yet.
 		score = PlayerPrefs.GetInt ("score");
-		Social.ReportScore (score, GPGSIds.leaderboard_pepi_race_brasil_leaderboard, (bool success) => {
+		Social.ReportScore (score, "YOUR_LEADERBOARD_ID", (bool success) => {
 		});
-		PlayGamesPlatform.Instance.ShowLeaderboardUI(GPGSIds.leaderboard_pepi_race_brasil_leaderboard);
+		PlayGamesPlatform.Instance.ShowLeaderboardUI("YOUR_LEADERBOARD_ID");
 	}
 }
