@@ -85,6 +85,24 @@ public class Mission_Tests : Race_Scene
 	}
 
 	[Fact]
+	public void A_bike_that_rolls_over_the_line_after_time_up_gets_one_table_paid_once()
+	{
+		player.GetComponent<Player>().scoretable = mission.scoretable_restart;
+		Hud<Timer_Mission_Controller>("Timer_Mission").gameObject.AddComponent<Animation>();
+		Race(0.9f);
+		Distance_Controller.distance = 900;
+		Frames();
+		Timer_Mission_Controller.time = 0;
+		Engine.Run(0.2f);
+		Assert.False(Controller.can_play);
+		GameObject.Find("FinishLine(Clone)").SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
+		Engine.Run(2);
+		Assert.True(GameObject.Find("ScoreTable_Restart(Clone)"));
+		Assert.False(GameObject.Find("ScoreTable_Next(Clone)"));
+		Assert.Equal(PlayerPrefs.GetInt("score"), Controller.money);
+	}
+
+	[Fact]
 	public void Other_modes_remove_the_mission_HUD()
 	{
 		Canvas_GameMode.gamemode = 2;

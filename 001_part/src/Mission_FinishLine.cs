@@ -10,8 +10,9 @@ public partial class Mission_FinishLine : MonoBehaviour
 {
 	public virtual void OnTriggerEnter (Collider other)
 	{
-		// The match is on the exact object name "Player", as in Timer_CheckPoint.
-		if (other.transform.name == "Player")
+		// The match is on the exact object name "Player", as in Timer_CheckPoint. Only a crossing
+		// during play counts, so a run that has ended (time up, crash) is not finished as well.
+		if (other.transform.name == "Player" && Controller.can_play == true)
 		Mission_Moto.crossed_finishline = true;
 	}
 }
