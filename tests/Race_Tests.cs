@@ -234,6 +234,26 @@ public class Race_Tests : Race_Scene
 	}
 
 	[Fact]
+	public void After_time_up_the_pause_menus_Play_gives_no_input_back_and_the_run_is_paid_once()
+	{
+		var table = player.GetComponent<Player>().scoretable;
+		table.AddComponent<Text>();
+		table.AddComponent<ScoreTable_Total>();
+		Hud<Timer_Mission_Controller>("Timer_Mission").gameObject.AddComponent<Animation>();
+		Race();
+		Distance_Controller.distance = 500;
+		Timer_Mission_Controller.time = 0;
+		Engine.Run(1.3f);
+		Assert.True(GameObject.Find("ScoreTable(Clone)"));
+		canvas.SendMessage("Pause");
+		Frames();
+		GameObject.Find("Canvas_Pause(Clone)").SendMessage("Play");
+		Engine.Run(2);
+		Assert.False(Controller.can_play);
+		Assert.Equal((500, 500), (Controller.money, PlayerPrefs.GetInt("money")));
+	}
+
+	[Fact]
 	public void After_a_crash_Play_gives_no_input_back_and_Settings_Restart_and_MainMenu_lead_on()
 	{
 		var pause = canvas.GetComponent<Canvas_GamePlay>().pause.GetComponent<Canvas_Pause>();

@@ -16,7 +16,8 @@ public class Canvas_Pause : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Restores time and audio, but gives input back only if the player has not crashed.
+	/// Restores time and audio, but gives input back only if the run has not ended (crash, time up or
+	/// finish).
 	/// </summary>
 	void Play () {
 		audio_controller.SendMessage ("Audio_Click", SendMessageOptions.DontRequireReceiver);

@@ -45,7 +45,8 @@ speed_show = speed;
 // stops.
 transform.parent.transform.position = new Vector3(transform.parent.transform.position.x, transform.parent.transform.position.y, transform.parent.transform.position.z + speed * Time.deltaTime);
 if (Controller.can_play == true && !(speed >= speed_max)) { speed += acceleration * Time.deltaTime; }
-// After a crash the rival gets an extra 40 units/s on top of its own speed.
+// After the run ends (crash, time up or finish) the rival gets an extra 40 units/s on top of its
+// own speed.
 if (!Controller.can_play && Player.crashed == true) { transform.parent.transform.position = new Vector3(transform.parent.transform.position.x, transform.parent.transform.position.y, transform.parent.transform.position.z + 40 * Time.deltaTime); }
 }
 /// <summary>

@@ -78,18 +78,21 @@ public class Player : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sent by Mission_Moto, which stops play and shows its own result table.
+	/// Sent by Mission_Moto, which stops play and shows its own result table. The run has ended, so
+	/// crashed is set as on a crash: the pause menu's Play gives no input back.
 	/// </summary>
 	public virtual void Finish ()
 	{
 		accelerating = false;
+		crashed = true;
 	}
 
 	/// <summary>
-	/// Sent by the timers after they stop play.
+	/// Sent by the timers after they stop play. The run has ended, so crashed is set as on a crash.
 	/// </summary>
 	public virtual void TimesUp ()
 	{
+		crashed = true;
 		StartCoroutine(Show_ScoreTable());
 	}
 
