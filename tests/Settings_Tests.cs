@@ -48,6 +48,22 @@ public class Settings_Tests : Scene
 	}
 
 	[Fact]
+	public void Settings_opened_from_the_pause_menu_work_with_time_stopped()
+	{
+		var pause = Make<Canvas_Pause>("Canvas_Pause");
+		pause.settings = Prefab<Canvas_Settings>("Canvas_Settings").gameObject;
+		Time.timeScale = 0; // as the pause does
+		Frames();
+		pause.SendMessage("Settings");
+		Frames();
+		toggle_music.isOn = true;
+		slider.value = 0.3f;
+		Frames();
+		Assert.Equal((0, 0.3f, 0.3f), (PlayerPrefs.GetInt("music"), PlayerPrefs.GetFloat("music_volume"), music.volume));
+		Assert.Equal((false, true), (tilt.isOn, buttons.isOn));
+	}
+
+	[Fact]
 	public void Control_choice_is_saved_and_Close_or_Escape_lowers_the_layer()
 	{
 		var settings = Open();

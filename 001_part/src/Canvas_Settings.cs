@@ -73,7 +73,7 @@ public class Canvas_Settings : MonoBehaviour {
 
 		while (true) {//sempre atualizando o status dos botoes conforme a escolha do usuario
 
-			yield return new WaitForSeconds (0.01f);
+			yield return null;
 			if(toggle_music.GetComponent<Toggle>().isOn == a){
 				Controller.music = 0;
 			}else{
