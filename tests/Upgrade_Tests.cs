@@ -91,7 +91,7 @@ public class Upgrade_Tests : Scene
 	}
 
 	[Fact]
-	public void A_bike_past_6_upgrades_nothing_and_leaves_the_buttons_as_they_were()
+	public void A_bike_past_6_upgrades_nothing_charges_nothing_and_leaves_the_buttons_as_they_were()
 	{
 		Controller.player_object = 7;
 		Controller.money = 3 * 10000;
@@ -101,6 +101,7 @@ public class Upgrade_Tests : Scene
 		foreach (var button in buttons) button.SendMessage("Increase");
 		Frames();
 		Assert.Equal(before, All());
+		Assert.Equal((3 * 10000, 0), (Controller.money, PlayerPrefs.GetInt("money")));
 		Assert.Equal(new[] { false, true, true }, buttons.Select(b => b.GetComponent<Image>().enabled));
 	}
 }

@@ -21,9 +21,10 @@ public class Button_Braking : MonoBehaviour
         // a refusal sound and opens the shop instead.
         if (Controller.money >= this.price)
         {
+            // Bikes 7 to 10 have no braking to upgrade, so they are not charged.
+            if (Controller.player_object > 6) return;
             // Money is charged before the cap check below. The button is hidden at the cap by
-            // Update, but a call made at the cap, or with a player_object outside 1 to 6, still
-            // takes the price without any upgrade.
+            // Update, but a call made at the cap still takes the price without any upgrade.
             Controller.money -= this.price;
             PlayerPrefs.SetInt("money", Controller.money);
             this.GetComponent<AudioSource>().Play();

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Shop button that buys one handling step for the car picked by Controller.player_object (1 to 6).
-/// Only the matching car changes, and a value outside 1 to 6 matches no branch.
+/// Only the matching car changes, and a value outside 1 to 6 is neither charged nor upgraded.
 /// </summary>
 public class Button_Handling : MonoBehaviour {
 
@@ -26,6 +26,8 @@ public class Button_Handling : MonoBehaviour {
 
 		if (Controller.money >= price) {
 			
+			// Bikes 7 to 10 have no handling to upgrade, so they are not charged.
+			if (Controller.player_object > 6) return;
 			Controller.money = Controller.money - price;
 			PlayerPrefs.SetInt ("money", Controller.money);
 			GetComponent <AudioSource> ().Play ();

@@ -22,6 +22,8 @@ public class Button_TopSpeed : MonoBehaviour {
 		// Needs at least price coins. With the defaults, 10000 coins buys exactly one 0.02 step.
 		if (Controller.money >= price) {
 			
+			// Bikes 7 to 10 have no top speed to upgrade, so they are not charged.
+			if (Controller.player_object > 6) return;
 			Controller.money = Controller.money - price;
 			PlayerPrefs.SetInt ("money", Controller.money);
 			GetComponent <AudioSource> ().Play ();
