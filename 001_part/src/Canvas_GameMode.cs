@@ -63,10 +63,9 @@ public partial class Canvas_GameMode : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		// The Escape key acts as Back. The click sound plays twice because Back also plays it.
+		// The Escape key acts as Back, which plays the click.
 		if (UnityEngine.Input.GetKeyDown(KeyCode.Escape))
 		{
-			audio_controller.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
 			Back();
 		}
 	}

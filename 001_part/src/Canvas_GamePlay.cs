@@ -87,7 +87,6 @@ public class Canvas_GamePlay : MonoBehaviour
     {
         if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
         {
-            this.audio_controller.SendMessage("Audio_Click", UnityEngine.SendMessageOptions.DontRequireReceiver);
             this.Pause();
         }
     }

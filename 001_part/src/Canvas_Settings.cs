@@ -40,7 +40,6 @@ public class Canvas_Settings : MonoBehaviour {
 
 	void Update () {
 		if (Input.GetKeyDown(KeyCode.Escape)) {
-			audio_controller.SendMessage ("Audio_Click", SendMessageOptions.DontRequireReceiver);
 			Close();
 		}
 	}

@@ -39,7 +39,6 @@ public class Canvas_Shop : MonoBehaviour {
 
 	void Update () {
 		if (Input.GetKeyDown(KeyCode.Escape)) {
-			audio_controller.SendMessage ("Audio_Click", SendMessageOptions.DontRequireReceiver);
 			Close();
 		}
 	}
