@@ -12,15 +12,12 @@ public class Camera_Shake : MonoBehaviour
 
     public virtual void Update()
     {
-        System.Boolean param1 = true;
-        if(Player.accelerating == param1)
+        if(Player.accelerating == true)
         {
             // Each frame picks a new random height between 4.5 and 4.6, which gives the shake.
-            System.Single param2 = UnityEngine.Random.Range(4.5f, 4.6f);
-            UnityEngine.Vector3 param3 = this.transform.position;
-            param3.y = param2;
-            UnityEngine.Vector3 param4;
-            this.transform.position = param4 = param3;
+            UnityEngine.Vector3 position = this.transform.position;
+            position.y = UnityEngine.Random.Range(4.5f, 4.6f);
+            this.transform.position = position;
         }
     }
 }

@@ -68,12 +68,10 @@ public class Canvas_Settings : MonoBehaviour {
 	/// </summary>
 	IEnumerator Update_Settings () {
 
-		bool a = true;
-
 		while (true) {//sempre atualizando o status dos botoes conforme a escolha do usuario
 
 			yield return null;
-			if(toggle_music.GetComponent<Toggle>().isOn == a){
+			if(toggle_music.GetComponent<Toggle>().isOn == true){
 				Controller.music = 0;
 			}else{
 				Controller.music = 1;

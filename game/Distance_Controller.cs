@@ -59,10 +59,9 @@ public class Distance_Controller : MonoBehaviour
 
     public virtual void Update()
     {
-        System.Boolean param1 = true;
         // The label refreshes even when play is stopped, showing the frozen total to one decimal.
         this.GetComponent<Text>().text = Distance_Controller.distance.ToString("f1");
-        if(Controller.can_play == param1)
+        if(Controller.can_play == true)
         {
             // Speed over 6 gives the rate per second, so speed 120 held for 1 s adds 20.
             Distance_Controller.distance += Player.speed * UnityEngine.Time.deltaTime / 6;

@@ -33,12 +33,11 @@ public partial class Mission_Moto : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var fk = true;
 		GameObject finish_line;
 		Vector2 progress;
 		Vector3 finish_position;
 		
-		if (Controller.can_play == fk)
+		if (Controller.can_play == true)
 		{
 			progress = GetComponent<RectTransform>().anchoredPosition;
 			// Maps race progress onto a 0 to 360 bar. For example, 500 of 1000 metres gives x =
@@ -59,7 +58,7 @@ public partial class Mission_Moto : MonoBehaviour
 		}
 		
 		// Some other script sets this flag; clearing it first keeps Finished from starting twice.
-		if (crossed_finishline == fk)
+		if (crossed_finishline == true)
 		{
 			crossed_finishline = false;
 			StartCoroutine(Finished());

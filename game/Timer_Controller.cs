@@ -30,22 +30,19 @@ public class Timer_Controller : MonoBehaviour
 
 	public virtual IEnumerator Time_Start () 
 	{ 
-		bool status = true;
-
-
-		while (status) 
+		while (true) 
 		{
 
 			yield return new WaitForSeconds(0.1f); 
 			
-			if (Controller.can_play == status) 
+			if (Controller.can_play == true) 
 			{
 
 				// Ticks in 0.1 s steps, so time can dip slightly below zero from float error;
 				// Update clamps the display.
 				if (time > 0) time -= 0.1f;
 				else
-				if (Controller.can_play == status) 
+				if (Controller.can_play == true) 
 				{
 			
 					// Runs once: clearing can_play stops the outer check from passing again.

@@ -21,21 +21,18 @@ public class Timer_Mission_Controller : MonoBehaviour
 
 	public virtual IEnumerator Time_Start () 
 	{ 
-		bool status = true;
-
-
-		while (status) 
+		while (true) 
 		{
 
 			yield return new WaitForSeconds(0.1f); 
 			
-			if (Controller.can_play == status) 
+			if (Controller.can_play == true) 
 			{
 
 				// Counts down only while play is allowed, so pausing can_play freezes the clock.
 				if (time > 0) time -= 0.1f;
 				else
-				if (Controller.can_play == status) 
+				if (Controller.can_play == true) 
 				{
 			
 				

@@ -17,11 +17,9 @@ public class WrongWay_Controller : MonoBehaviour
 	public virtual void Update() 
 	{
 	
-		bool fullway = true;
-	
 		GetComponent<Text>().text = wrongway.ToString("f1");
 
-	if (Controller.can_play == fullway) 
+	if (Controller.can_play == true) 
 	{
 	
 	// Counts only when way is 2 and the player is left of x = -5.15.

@@ -29,7 +29,6 @@ public class item_b_Update : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        bool b = true;
         // Zero means no choice has been stored for that object. This writes 1 into the shared
         // static Controller values for all ten objects, not just the selected one, so the first
         // colour becomes the default everywhere. It runs even on a challenger copy because it
@@ -60,8 +59,7 @@ public class item_b_Update : MonoBehaviour
         // this copy a challenger whatever its root is called.
         if (this.transform.root.name == "Challenger")
             this.challenger = true;
-        // b is always true, so this is the same as testing the flag directly.
-        if (this.challenger == b)
+        if (this.challenger == true)
         {
             // The integer overload of Random.Range excludes its upper bound, so num is 1 to 6,
             // each equally likely, matching the six colour codes below. A seventh colour would

@@ -16,7 +16,6 @@ public class item_e_Update : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        bool flag = true;
         if (Controller.player_object_01_item_e == 0)
         {
             Controller.player_object_01_item_e = 1;
@@ -47,7 +46,7 @@ public class item_e_Update : MonoBehaviour
         {
             this.challenger = true;
         }
-        if (this.challenger == flag)
+        if (this.challenger == true)
         {
             this.GetComponent<Renderer>().enabled = true;
             // The static color is forced to 1 on every Challenger Start, so the comparison below
