@@ -90,7 +90,7 @@ public class Button_Locker_item_c : MonoBehaviour
 	public Button_Locker_item_c()
 	{
 		this.locker_item_c = 1;
-		this.price = (float)10000;
+		this.price = 10000f;
 	}
 
 	static Button_Locker_item_c()
@@ -238,11 +238,11 @@ public class Button_Locker_item_c : MonoBehaviour
 	{
 		// Money and price are compared as floats, so a balance exactly equal to the price is
 		// enough. For example, money 10000 and price 10000 takes this branch.
-		if (!((float)Controller.money < this.price))
+		if (!(Controller.money < this.price))
 		{
 			// The result is cast back to int, which drops any fraction. With money 3000 and price
 			// 2500.5, the new balance is 499.
-			Controller.money = (int)((float)Controller.money - this.price);
+			Controller.money = (int)(Controller.money - this.price);
 			// The new balance is written before the unlock flag, so a failure later in this call
 			// leaves the money spent but the slot unsaved.
 			PlayerPrefs.SetInt("money", Controller.money);

@@ -214,11 +214,11 @@ public class Button_Locker_item_d : MonoBehaviour
 	{
 		// Equal money is enough: with price 10000 and money 10000, the player pays and is left
 		// with 0.
-		if (!((float)Controller.money < price))
+		if (!(Controller.money < price))
 		{
 			// The float result is cast back to int: 15000 - 10000f gives 5000. Prices with a
 			// fraction lose it in the cast.
-			Controller.money = (int)((float)Controller.money - price);
+			Controller.money = (int)(Controller.money - price);
 			// Money is saved before the unlock flags, so money stays spent even if the flag writes
 			// below do not happen.
 			PlayerPrefs.SetInt("money", Controller.money);

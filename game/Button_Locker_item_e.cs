@@ -131,7 +131,7 @@ public class Button_Locker_item_e : MonoBehaviour
     {
         // price is a float and money an int, so money is widened for the compare. For example,
         // money 12000 and price 10000 passes, leaving 2000.
-        if ((float)Controller.money >= this.price)
+        if (Controller.money >= this.price)
         {
             // The result is truncated to int, so a fractional price drops its fraction from the
             // remaining balance. For example, 12000 - 9999.5 = 2000.5 is stored as 2000.

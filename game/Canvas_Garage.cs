@@ -29,7 +29,7 @@ public class Canvas_Garage : MonoBehaviour
 		audio_controller = GameObject.Find("Audio_Controller");
 
 		// Marks the garage as layer 1 for the main menu logic.
-		Canvas_Main_Menu.canvas_layer = (int)1;
+		Canvas_Main_Menu.canvas_layer = 1;
 
 		slider_topspeed = GameObject.Find("Slider_TopSpeed");
 		slider_handling = GameObject.Find("Slider_Handling");
@@ -54,7 +54,7 @@ public class Canvas_Garage : MonoBehaviour
 		
 		GameObject.Find("MainCamera").SendMessage("Item_a",SendMessageOptions.DontRequireReceiver);
 		// Clones the prefab field, then renames it so the next switch can find and destroy it.
-		var menu_item = (GameObject) Instantiate(menu_item_a);
+		var menu_item = Instantiate(menu_item_a);
 		menu_item.transform.name = "menu_item_a";
 		// Parenting to this canvas means the tab is destroyed with the garage.
 		menu_item.transform.parent = transform;
@@ -74,7 +74,7 @@ public class Canvas_Garage : MonoBehaviour
 		audio_controller.SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 		
 		GameObject.Find("MainCamera").SendMessage("Item_b",SendMessageOptions.DontRequireReceiver);
-		var menu_item = (GameObject) Instantiate(menu_item_b);
+		var menu_item = Instantiate(menu_item_b);
 		menu_item.transform.name = "menu_item_b";
 		menu_item.transform.parent = transform;
 	}
@@ -92,7 +92,7 @@ public class Canvas_Garage : MonoBehaviour
 		audio_controller.SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 		
 		GameObject.Find("MainCamera").SendMessage("Item_c",SendMessageOptions.DontRequireReceiver);
-		var menu_item = (GameObject) Instantiate(menu_item_c);
+		var menu_item = Instantiate(menu_item_c);
 		menu_item.transform.name = "menu_item_c";
 		menu_item.transform.parent = transform;
 		
@@ -109,7 +109,7 @@ public class Canvas_Garage : MonoBehaviour
 		audio_controller.SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 		
 		GameObject.Find("MainCamera").SendMessage("Item_d",SendMessageOptions.DontRequireReceiver);
-		var menu_item = (GameObject) Instantiate(menu_item_d);
+		var menu_item = Instantiate(menu_item_d);
 		menu_item.transform.name = "menu_item_d";
 		menu_item.transform.parent = transform;
 	}
@@ -125,7 +125,7 @@ public class Canvas_Garage : MonoBehaviour
 		audio_controller.SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 		
 		GameObject.Find("MainCamera").SendMessage("Item_e",SendMessageOptions.DontRequireReceiver);
-		var menu_item = (GameObject) Instantiate(menu_item_e);
+		var menu_item = Instantiate(menu_item_e);
 		menu_item.transform.name = "menu_item_e";
 		menu_item.transform.parent = transform;
 	}

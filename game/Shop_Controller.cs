@@ -17,7 +17,7 @@ public IEnumerator Open_Shop () {
 can_open = false;
 yield return new WaitForSeconds(0.4F);
 if (!GameObject.Find("menu_shop")) {
-GameObject menu_shop_clone = (GameObject)Instantiate(shop);
+GameObject menu_shop_clone = Instantiate(shop);
 menu_shop_clone.transform.name = "menu_shop";
 // Parenting the menu to this object, which is kept across loads, keeps it alive across scenes too.
 menu_shop_clone.transform.parent = transform;

@@ -23,7 +23,7 @@ public class WrongWay_Controller : MonoBehaviour
 	{
 	
 	// Counts only when way is 2 and the player is left of x = -5.15.
-	if (Canvas_GameMode.way == (int)2 && player.transform.position.x < -5.15f) 
+	if (Canvas_GameMode.way == 2 && player.transform.position.x < -5.15f) 
 		{
 		
 		// Distance grows with speed/6 per second; at speed 60 that adds 10 per second.

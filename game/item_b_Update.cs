@@ -72,17 +72,17 @@ public class item_b_Update : MonoBehaviour
             // Update. A code must map to the same bytes in all three places, or the colour would
             // change when Update first runs.
             if (num == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (num == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (num == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (num == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (num == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (num == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         // A challenger keeps its random colour and never reads the player's stored choices.
         if (this.challenger)
@@ -96,156 +96,156 @@ public class item_b_Update : MonoBehaviour
             // asset. Only the branch whose code matches applies. A code outside 1 to 6 leaves the
             // colour as it was.
             if (Controller.player_object_01_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_01_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_01_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_01_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_01_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_01_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 2)
         {
             if (Controller.player_object_02_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_02_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_02_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_02_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_02_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_02_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 3)
         {
             if (Controller.player_object_03_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_03_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_03_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_03_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_03_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_03_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 4)
         {
             if (Controller.player_object_04_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_04_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_04_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_04_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_04_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_04_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 5)
         {
             if (Controller.player_object_05_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_05_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_05_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_05_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_05_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_05_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 6)
         {
             if (Controller.player_object_06_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_06_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_06_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_06_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_06_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_06_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 7)
         {
             if (Controller.player_object_07_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_07_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_07_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_07_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_07_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_07_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 8)
         {
             if (Controller.player_object_08_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_08_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_08_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_08_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_08_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_08_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 9)
         {
             if (Controller.player_object_09_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_09_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_09_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_09_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_09_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_09_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 10)
         {
             if (Controller.player_object_10_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_10_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_10_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_10_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_10_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             // Inverting the last test and returning has the same effect as the other five checks.
             // This is the final step of Start, so leaving early skips nothing. Code 6 paints
             // (0,0,0). Any other code leaves whatever colour an earlier check set.
             if (Controller.player_object_10_item_b != 6)
                 return;
-            this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+            this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
     }
 
@@ -262,137 +262,137 @@ public class item_b_Update : MonoBehaviour
         if (Controller.player_object == 1)
         {
             if (Controller.player_object_01_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_01_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_01_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_01_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_01_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_01_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 2)
         {
             if (Controller.player_object_02_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_02_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_02_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_02_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_02_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_02_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 3)
         {
             if (Controller.player_object_03_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_03_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_03_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_03_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_03_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_03_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 4)
         {
             if (Controller.player_object_04_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_04_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_04_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_04_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_04_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_04_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 5)
         {
             if (Controller.player_object_05_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_05_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_05_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_05_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_05_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_05_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 6)
         {
             if (Controller.player_object_06_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_06_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_06_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_06_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_06_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_06_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 7)
         {
             if (Controller.player_object_07_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_07_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_07_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_07_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_07_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_07_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 8)
         {
             if (Controller.player_object_08_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_08_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_08_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_08_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_08_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_08_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         if (Controller.player_object == 9)
         {
             if (Controller.player_object_09_item_b == 1)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
             if (Controller.player_object_09_item_b == 2)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
             if (Controller.player_object_09_item_b == 3)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
             if (Controller.player_object_09_item_b == 4)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_09_item_b == 5)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
             if (Controller.player_object_09_item_b == 6)
-                this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         // Object 10 is handled without a block. Any selection other than 10 returns here, which is
         // equivalent because nothing else follows in the method. A selection outside 1 to 10
@@ -400,19 +400,19 @@ public class item_b_Update : MonoBehaviour
         if (Controller.player_object != 10)
             return;
         if (Controller.player_object_10_item_b == 1)
-            this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)152, (byte)0, (byte)0, (byte)byte.MaxValue);
+            this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
         if (Controller.player_object_10_item_b == 2)
-            this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)24, (byte)52, (byte)81, (byte)byte.MaxValue);
+            this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
         if (Controller.player_object_10_item_b == 3)
-            this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)49, (byte)49, (byte)49, (byte)byte.MaxValue);
+            this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
         if (Controller.player_object_10_item_b == 4)
-            this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)140, (byte)140, (byte)140, (byte)byte.MaxValue);
+            this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
         if (Controller.player_object_10_item_b == 5)
-            this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)43, (byte)14, (byte)42, (byte)byte.MaxValue);
+            this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
         // This has the same shape as the end of Start. This is the last step of Update, so
         // returning on any code other than 6 skips nothing else.
         if (Controller.player_object_10_item_b != 6)
             return;
-        this.GetComponent<Renderer>().materials[this.material_number].color = (Color)new Color32((byte)0, (byte)0, (byte)0, (byte)byte.MaxValue);
+        this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
     }
 }
