@@ -127,8 +127,8 @@ Screen.SetResolution (1280, 800, true);
 // Keeps this object, and its AudioSource music, alive across scene loads. GamePlay_Controller
 // later finds it by the name "Controller".
 Object.DontDestroyOnLoad(this.transform.gameObject);
-// -1 is Unity's SleepTimeout.NeverSleep, which keeps the screen on during play.
-Screen.sleepTimeout = -1;
+// Keeps the screen on during play.
+Screen.sleepTimeout = SleepTimeout.NeverSleep;
 GetInt ();
 // Holds the boot scene for 4 seconds before the main menu.
 yield return new WaitForSeconds (4);

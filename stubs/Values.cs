@@ -70,6 +70,11 @@ namespace UnityEngine
 		}
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Application
 	{
 		public static string loadedLevelName;
