@@ -61,27 +61,27 @@ public class item_b_Update : MonoBehaviour
             this.challenger = true;
         if (this.challenger == true)
         {
-            // The integer overload of Random.Range excludes its upper bound, so num is 1 to 6,
+            // The integer overload of Random.Range excludes its upper bound, so color is 1 to 6,
             // each equally likely, matching the six colour codes below. A seventh colour would
             // need this bound raised to 8. The pick happens once per Start, and Update skips
             // challengers, so a challenger keeps this colour for its whole life.
-            int num = UnityEngine.Random.Range(1, 7);
+            int color = UnityEngine.Random.Range(1, 7);
             // Color32 channels are bytes that become Color values divided by 255: (152, 0, 0, 255)
             // becomes about (0.596, 0, 0, 1). Alpha is always 255, so every colour is fully
             // opaque. This six-entry table is repeated in the player blocks of Start and in
             // Update. A code must map to the same bytes in all three places, or the colour would
             // change when Update first runs.
-            if (num == 1)
+            if (color == 1)
                 this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(152, 0, 0, byte.MaxValue);
-            if (num == 2)
+            if (color == 2)
                 this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(24, 52, 81, byte.MaxValue);
-            if (num == 3)
+            if (color == 3)
                 this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(49, 49, 49, byte.MaxValue);
-            if (num == 4)
+            if (color == 4)
                 this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
-            if (num == 5)
+            if (color == 5)
                 this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
-            if (num == 6)
+            if (color == 6)
                 this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
         // A challenger keeps its random colour and never reads the player's stored choices.

@@ -8,7 +8,7 @@ using UnityEngine;
 public class item_e_Update : MonoBehaviour
 {
     [NonSerialized]
-    public static int color = 1;
+    public static int challenger_item_e = 1;
 
     /// <summary>
     /// A stored 0 means nothing has been chosen yet, so cars 1 to 6 fall back to item 1. Only
@@ -49,10 +49,10 @@ public class item_e_Update : MonoBehaviour
         if (this.challenger == true)
         {
             this.GetComponent<Renderer>().enabled = true;
-            // The static color is forced to 1 on every Challenger Start, so the comparison below
-            // always tests item_e against 1.
-            item_e_Update.color = 1;
-            if (item_e_Update.color == this.item_e)
+            // The static challenger_item_e is forced to 1 on every Challenger Start, so the comparison
+            // below always tests item_e against 1.
+            item_e_Update.challenger_item_e = 1;
+            if (item_e_Update.challenger_item_e == this.item_e)
             {
                 this.GetComponent<Renderer>().enabled = true;
             }
