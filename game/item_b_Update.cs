@@ -240,12 +240,8 @@ public class item_b_Update : MonoBehaviour
                 this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(140, 140, 140, byte.MaxValue);
             if (Controller.player_object_10_item_b == 5)
                 this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(43, 14, 42, byte.MaxValue);
-            // Inverting the last test and returning has the same effect as the other five checks.
-            // This is the final step of Start, so leaving early skips nothing. Code 6 paints
-            // (0,0,0). Any other code leaves whatever colour an earlier check set.
-            if (Controller.player_object_10_item_b != 6)
-                return;
-            this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
+            if (Controller.player_object_10_item_b == 6)
+                this.GetComponent<Renderer>().materials[this.material_number].color = new Color32(0, 0, 0, byte.MaxValue);
         }
     }
 
