@@ -12,7 +12,7 @@ Points_Controller.points = 0;
 HighSpeed_Controller.highspeed = 0;
 WrongWay_Controller.wrongway = 0;
 if (Controller.music == 0) { GameObject.Find("Controller").GetComponent<AudioSource>().Stop(); }
-// DontDestroyOnLoad means no error if HeyZap has no Banner_Hide. The object named "HeyZap" must
+// DontRequireReceiver means no error if HeyZap has no Banner_Hide. The object named "HeyZap" must
 // still exist.
 GameObject.Find("HeyZap").SendMessage("Banner_Hide", SendMessageOptions.DontRequireReceiver);
 }
